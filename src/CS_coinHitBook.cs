@@ -1,0 +1,27 @@
+using UnityEngine;
+
+public class CS_coinHitBook : MonoBehaviour {
+
+	private AudioSource audio1;
+	public Transform effectsp;
+	public GameObject effect;
+
+// Use this for initialization
+void Start () {
+		AudioSource[] affsounds = GetComponents<AudioSource>();
+		// Uses the first AudioSource on this object. If there is none, the index throws.
+		audio1 = affsounds[0];
+	}
+
+
+	void OnCollisionEnter2D(Collision2D coll){
+
+		// Spawns the effect at effectsp, using the book's rotation, for each coin contact.
+		if(coll.gameObject.tag == "coin"){
+			GameObject clone = Instantiate(effect, new Vector3(effectsp.transform.position.x,effectsp.transform.position.y,effectsp.transform.position.z),transform.rotation) as GameObject;
+				audio1.Play();
+		}
+	}
+
+
+}
