@@ -88,7 +88,7 @@ void Start () {
 				newsightword="kind";
 				break;
 			case 22:
-				newsightword="laught";
+				newsightword="laugh";
 				break;
 			case 23:
 				newsightword="light";
