@@ -1,0 +1,4 @@
+public class CPGlobalCS {
+
+	public static int gchestStatus;
+}

@@ -1,0 +1,4 @@
+public class CS_FCGlobal {
+
+	public static int gCoinCondition;
+}
