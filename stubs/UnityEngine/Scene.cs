@@ -44,7 +44,7 @@ public static class Scene {
 
 	internal static void Enter(GameObject o) {
 		objects.Add(o);
-		foreach (Component c in o.components.ToList()) Send(c, "Awake");
+		SendAll(o, "Awake");
 	}
 
 	internal static void Leave(GameObject o) {
