@@ -92,7 +92,7 @@ void Start () {
 				newsightword="must";
 				break;
 			case 23:
-				newsightword="knew";
+				newsightword="new";
 				break;
 			case 24:
 				newsightword="no";

@@ -23,6 +23,7 @@ public class JobTests {
 	[Theory]
 	[InlineData(0, 1, 0, "a")]
 	[InlineData(1, 53, 1, "yes")]
+	[InlineData(1, 23, 1, "new")]
 	[InlineData(3, 46, 2, "your")]
 	[InlineData(4, 22, 3, "laugh")]
 	public void ShowsTheSightWordOfTheGrade(int grade, int progress, int script, string word) {
