@@ -18,7 +18,7 @@ void Start () {
 
 		// Spawns the effect at effectsp, using the book's rotation, for each coin contact.
 		if(coll.gameObject.tag == "coin"){
-			GameObject clone = Instantiate(effect, new Vector3(effectsp.transform.position.x,effectsp.transform.position.y,effectsp.transform.position.z),transform.rotation) as GameObject;
+			Instantiate(effect, effectsp.position, transform.rotation);
 				audio1.Play();
 		}
 	}

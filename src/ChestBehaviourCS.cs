@@ -69,7 +69,7 @@ public class ChestBehaviourCS : MonoBehaviour {
 
 				// Takes x and y from the spawn point but z from the chest, so coins appear at the
 				// chest's depth.
-				GameObject p5=Instantiate(Coins,new Vector3(CoinSp.transform.position.x,CoinSp.transform.position.y,transform.position.z), transform.rotation) as GameObject;
+				Instantiate(Coins,new Vector3(CoinSp.transform.position.x,CoinSp.transform.position.y,transform.position.z), transform.rotation);
 				float randNumber1 = Random.Range (0.0001f,0.0002f);  // delay for this coin quanta
 	   	   			Invoke("stopCoins",randNumber1);									
 	}
