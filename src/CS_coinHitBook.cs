@@ -8,9 +8,9 @@ public class CS_coinHitBook : MonoBehaviour {
 
 // Use this for initialization
 void Start () {
-		AudioSource[] affsounds = GetComponents<AudioSource>();
+		AudioSource[] audioSources = GetComponents<AudioSource>();
 		// Uses the first AudioSource on this object. If there is none, the index throws.
-		audio1 = affsounds[0];
+		audio1 = audioSources[0];
 	}
 
 

@@ -22,10 +22,10 @@ public class ChestBehaviourCS : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
 	{
-        AudioSource[] aS = GetComponents<AudioSource>();
+        AudioSource[] audioSources = GetComponents<AudioSource>();
         // At least one AudioSource must be on this object; with none, indexing the empty array
         // throws.
-        audio1 = aS[0];
+        audio1 = audioSources[0];
 	    
 		pCondition = 0;
 	}
